@@ -1,0 +1,7 @@
+namespace Contract.Common
+{
+    public class Profile
+    {
+        public string Name { get; set; }
+    }
+}

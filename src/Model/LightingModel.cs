@@ -1,0 +1,6 @@
+namespace Ixtelin.Synapse3.Model
+{
+    public class LightingModel
+    {
+    }
+}
