@@ -17,7 +17,7 @@ namespace Ixtelin.Synapse3.Model.Tests
         }
 
         [Fact]
-        public void ReplacingDeviceProfileNotifiesOnceWithOldAndNewProfile()
+        public void ReplacingDeviceProfileNotifiesOnceWithNewNameAndOldAndNewProfile()
         {
             RhondaProfile profile = new RhondaProfile();
             Profile oldProfile = profile.DeviceProfile;
@@ -27,10 +27,13 @@ namespace Ixtelin.Synapse3.Model.Tests
             profile.DeviceProfile = newProfile;
             profile.DeviceProfile = newProfile;
 
-            PropertyChangedExtendedEventArgs args = Assert.Single(raised);
-            Assert.Equal(nameof(RhondaProfile.DeviceProfile), args.PropertyName);
-            Assert.Same(oldProfile, args.OldValue);
-            Assert.Same(newProfile, args.NewValue);
+            Assert.Equal(2, raised.Count);
+            Assert.Equal(nameof(RhondaProfile.ProfileNameLocal), raised[0].PropertyName);
+            Assert.Equal("Game", raised[0].NewValue);
+            Assert.Equal("Game", profile.ProfileNameLocal);
+            Assert.Equal(nameof(RhondaProfile.DeviceProfile), raised[1].PropertyName);
+            Assert.Same(oldProfile, raised[1].OldValue);
+            Assert.Same(newProfile, raised[1].NewValue);
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace Ixtelin.Synapse3.Model
                 if (objProfile != value)
                 {
                     Profile oldValue = objProfile;
-                    profileNameLocal = objProfile.Name;
+                    ProfileNameLocal = value?.Name;
                     objProfile = value;
                     OnPropertyChanged(nameof(DeviceProfile), oldValue, value);
                 }
